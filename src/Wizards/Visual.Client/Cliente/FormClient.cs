@@ -152,7 +152,7 @@ namespace EvsaRel
 				//RM.Lib Path
 				valFromConfig = GetConfigValue(config, Config_LibPath);
 				if (!string.IsNullOrEmpty(valFromConfig))
-					Utils.LibPath = valFromConfig;
+					textBoxLibPath.Text = valFromConfig;
 				else Utils.LibPath = textBoxLibPath.Text;
 
 				//Data Server name

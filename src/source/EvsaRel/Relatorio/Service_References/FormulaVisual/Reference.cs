@@ -18,4 +18,15 @@ namespace EvsaRel.FormulaVisual {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.valrelin.com/IwsFormulaVisual/Execute", ReplyAction="http://www.valrelin.com/IwsFormulaVisual/ExecuteResponse")]
         EvsaRel.FormulaVisual.ConWSFormulaVisualResult Execute(string codColigada, string idFormula, string context, string dataSetXML, string parametersXML, string ownerData);
     }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ConWSFormulaVisualResult", Namespace="http://www.valrelin.com/")]
+    public partial class ConWSFormulaVisualResult : object {
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string DataSetXML { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Message { get; set; }
+    }
 }
