@@ -1,10 +1,16 @@
 #!/usr/bin/env bash
-# Builds EvsaRel and starts it with mono (under Xvfb where there is no display).
+# Builds EvsaRel, starts the stand-in RM server (stubs/RMServer) on http://localhost:8051
+# and opens the program with mono (under Xvfb where there is no display).
 set -e
 cd "$(dirname "$0")"
 dotnet build EvsaRel.slnx -c Release -v q -nologo
+export LANG=pt_BR.UTF-8
 app=src/bin/Release/net48
+server=stubs/RMServer/bin/Release/net48
+mono "$server/RMServer.exe" http://localhost:8051 "$server/RMServer.db" &
+trap 'kill $! 2>/dev/null' EXIT
 if [ -z "$DISPLAY" ]; then
-  exec xvfb-run -a mono "$app/EvsaRel.exe"
+  xvfb-run -a mono "$app/EvsaRel.exe"
+else
+  mono "$app/EvsaRel.exe"
 fi
-exec mono "$app/EvsaRel.exe"

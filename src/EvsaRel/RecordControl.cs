@@ -133,7 +133,7 @@ namespace EvsaRel
 						if ((col.DataType == typeof(System.DateTime))) {
 							MaskedTextBox maskedTextBox = new MaskedTextBox();
 							maskedTextBox.Mask = "00/00/0000 99:99:99";
-							maskedTextBox.DataBindings.Add("Text", bindingSourceMaster, col.ColumnName);
+							maskedTextBox.DataBindings.Add("Text", bindingSourceMaster, col.ColumnName, true, DataSourceUpdateMode.OnValidation, DBNull.Value, "dd/MM/yyyy HH:mm:ss");
 							ctrl = maskedTextBox;
 						} else {
 							string controlType = (System.Convert.ToString(col.ExtendedProperties["$ControlType"]));
@@ -153,6 +153,7 @@ namespace EvsaRel
 								}
 								ComboBox cb = new ComboBox();
 								cb.DropDownStyle = ComboBoxStyle.DropDownList;
+								cb.BindingContext = this.BindingContext;
 								cb.DataSource = items;
 								cb.ValueMember = "Key";
 								cb.DisplayMember = "Text";

@@ -1,5 +1,6 @@
 using System;
 using System.ServiceModel;
+using System.Threading;
 using System.Xml;
 
 namespace EvsaRel
@@ -43,6 +44,9 @@ namespace EvsaRel
 			ChannelFactory<T> factory = new ChannelFactory<T>(binding, new EndpointAddress(ServerAddress.TrimEnd('/') + "/" + servicePath));
 			factory.Credentials.UserName.UserName = UserName;
 			factory.Credentials.UserName.Password = Password;
+			// Sem o SynchronizationContext da tela: sob o Mono, a resposta esperaria pela fila de mensagens
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(null);
 			try
 			{
 				return operation(factory.CreateChannel());
@@ -50,6 +54,7 @@ namespace EvsaRel
 			finally
 			{
 				factory.Abort();
+				SynchronizationContext.SetSynchronizationContext(context);
 			}
 		}
 	}

@@ -1,0 +1,164 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EvsaRel.Tests
+{
+	[Collection("Server")]
+	public class DataServerTests
+	{
+		private readonly ServerFixture server;
+
+		public DataServerTests(ServerFixture server)
+		{
+			this.server = server;
+		}
+
+		private FormClient LoadDataServer(string name)
+		{
+			FormClient form = UI.OpenClient(server);
+			UI.Get<ComboBox>(form, "comboBoxDataServer").Text = name;
+			UI.Click(form, "buttonLoadDataServer_Click");
+			return form;
+		}
+
+		private static void ReadView(FormClient form, string column, string value)
+		{
+			UI.Get<DataGridView>(form, "gridFilter").Rows.Add(column, "=", value);
+			UI.Click(form, "buttonReadView_Click");
+		}
+
+		private DataSet ReadFromServer(params object[] key)
+		{
+			string xml;
+			return new DataClient(server.Address, "VenPedidoData", "", "mestre", "x").ReadRecord(key, out xml);
+		}
+
+		[Fact]
+		public void LoadReadsTheSchemaAndAlterarUndoesIt()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				Assert.Contains("name=\"ITEMPEDIDO\"", UI.Get<TextBox>(form, "textBoxViewXSD").Text);
+				Assert.Contains("CODCLIENTE", UI.Get<DataGridViewComboBoxColumn>(form, "columnFilterColumnName").Items.Cast<string>());
+				Assert.Equal("Alterar", UI.Get<Button>(form, "buttonLoadDataServer").Text);
+
+				UI.Click(form, "buttonLoadDataServer_Click");
+				Assert.Equal("Carregar", UI.Get<Button>(form, "buttonLoadDataServer").Text);
+				Assert.Equal("", UI.Get<TextBox>(form, "textBoxViewXSD").Text);
+				Assert.Empty(UI.Get<DataGridViewComboBoxColumn>(form, "columnFilterColumnName").Items);
+
+				UI.Get<TextBox>(form, "textBoxPassword").Text = "";
+				UI.Click(form, "buttonLoadDataServer_Click");
+				Assert.Equal("Carregar", UI.Get<Button>(form, "buttonLoadDataServer").Text);
+			}
+		}
+
+		[Fact]
+		public void AtualizarReadsTheViewWithTheFilterAndAsksForOne()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				Assert.Equal(new[] { "O filtro deve ser informado!" }, UI.Dialogs(() => UI.Click(form, "buttonReadView_Click")));
+
+				ReadView(form, "CODCLIENTE", "C001");
+				Assert.Equal("(PEDIDO.CODCLIENTE = 'C001')", UI.Get<TextBox>(form, "textBoxFilter").Text);
+				DataTable view = (DataTable)UI.Get<DataGridView>(form, "gridView").DataSource;
+				Assert.Equal(new[] { 1, 3 }, view.Rows.Cast<DataRow>().Select(row => (int)row["IDPEDIDO"]).OrderBy(id => id));
+				Assert.Contains("<CODCLIENTE>C001</CODCLIENTE>", UI.Get<TextBox>(form, "textBoxViewXML").Text);
+			}
+		}
+
+		[Fact]
+		public void RecordOpensEditsSavesAndIsDeleted()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				ReadView(form, "IDPEDIDO", "2");
+				UI.Call(form, "gridView_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+				Application.DoEvents();
+				TabPage page = UI.Get<TabControl>(form, "tabControlView").SelectedTab;
+				Assert.Equal("1; 2", page.Text);
+				RecordControl record = (RecordControl)page.Controls[0];
+
+				TableLayoutPanel panel = UI.Get<TableLayoutPanel>(record, "panelRecord");
+				ComboBox status = (ComboBox)panel.GetControlFromPosition(1, 3);
+				Assert.Equal(new[] { "Aberto", "Faturado", "Cancelado" }, ((System.Collections.Generic.List<ListItem>)status.DataSource).Select(item => item.Text));
+				Assert.Equal("F", status.SelectedValue);
+				Assert.IsType<ComboBox>(panel.GetControlFromPosition(1, 4));
+				Assert.IsType<MaskedTextBox>(panel.GetControlFromPosition(1, 2));
+				TabPage details = UI.Get<TabControl>(record, "tabControlDetail").TabPages[0];
+				Assert.Equal("Itens do Pedido", details.Text);
+
+				// Salvar a change typed into an editor
+				panel.GetControlFromPosition(1, 6).Text = "Entregar na portaria";
+				UI.Click(record, "buttonSaveRecord_Click");
+				Assert.Equal("Entregar na portaria", ReadFromServer(1, 2).Tables["PEDIDO"].Rows[0]["OBSERVACAO"]);
+				Assert.Equal(1, ReadFromServer(1, 2).Tables["ITEMPEDIDO"].Rows.Count);
+
+				// Novo, typed and saved
+				UI.Click(record, "buttonNewRecord_Click");
+				panel.GetControlFromPosition(1, 0).Text = "1";
+				panel.GetControlFromPosition(1, 1).Text = "50";
+				panel.GetControlFromPosition(1, 2).Text = "05/12/2026 09:30:00";
+				panel.GetControlFromPosition(1, 5).Text = "C002";
+				UI.Click(record, "buttonSaveRecord_Click");
+				DataRow saved = ReadFromServer(1, 50).Tables["PEDIDO"].Rows[0];
+				Assert.Equal("C002", saved["CODCLIENTE"]);
+				Assert.Equal(new System.DateTime(2026, 12, 5, 9, 30, 0), saved["DATAEMISSAO"]);
+				Assert.Equal("A", saved["STATUS"]);
+
+				// Atualizar reads the saved record
+				UI.Click(record, "buttonRefreshRecord_Click");
+				Assert.Equal(50, UI.Get<DataSet>(record, "DataSet").Tables["PEDIDO"].Rows[0]["IDPEDIDO"]);
+
+				// Excluir
+				UI.Click(record, "buttonDeleteRecord_Click");
+				Assert.Equal(0, ReadFromServer(1, 50).Tables["PEDIDO"].Rows.Count);
+
+				UI.Click(form, "buttonCloseRecord_Click");
+				Assert.Null(UI.Get<TabControl>(form, "tabControlView").TabPages["1; 2"]);
+			}
+		}
+
+		[Fact]
+		public void SavingTheXmlWithAKeyLeftEmptyShowsTheServersMessage()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				ReadView(form, "IDPEDIDO", "3");
+				UI.Call(form, "gridView_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+				Application.DoEvents();
+				RecordControl record = (RecordControl)UI.Get<TabControl>(form, "tabControlView").SelectedTab.Controls[0];
+				TabControl tabs = UI.Get<TabControl>(record, "tabControlRecord");
+				tabs.SelectedIndex = 1;
+				Application.DoEvents();
+				TextBox xml = UI.Get<TextBox>(record, "textBoxViewXML");
+				Assert.Contains("<IDPEDIDO>3</IDPEDIDO>", xml.Text);
+
+				xml.Text = xml.Text.Replace("<IDPEDIDO>3</IDPEDIDO>", "");
+				Assert.Equal(new[] { "O campo IDPEDIDO da chave primária deve ser informado." }, UI.Dialogs(() => UI.Click(record, "buttonSaveRecord_Click")).Select(m => m.Split('\n')[0]));
+			}
+		}
+
+		[Fact]
+		public void HelpWritesTheDocumentationPageAndItsStyles()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				TabControl tabs = UI.Get<TabControl>(form, "tabControlView");
+				tabs.SelectedTab = UI.Get<TabPage>(form, "tabPageHelp");
+				Application.DoEvents();
+				string folder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "WebServiceDoc");
+				string page = File.ReadAllText(Path.Combine(folder, "VenPedidoData.html"));
+				Assert.True(File.Exists(Path.Combine(folder, "styles.css")));
+				Assert.Contains("<td>DATAEMISSAO</td><td>Data de Emiss&#227;o</td><td>System.DateTime</td>", page);
+				Assert.Contains("Data Server: VenClienteData", page);
+				Assert.Contains("<td>PEDIDO_ITEMPEDIDO</td><td>PEDIDO</td><td>ITEMPEDIDO</td><td>CODCOLIGADA; IDPEDIDO</td>", page);
+				Assert.DoesNotContain("[FIELD.", page);
+			}
+		}
+	}
+}
