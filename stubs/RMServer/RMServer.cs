@@ -289,9 +289,13 @@ namespace RMServer
 			object paramsClass = db.Scalar("SELECT CLASSEPARAMETROS FROM GJOBX WHERE CLASSEPROCESSO = @p0 ORDER BY IDJOB DESC LIMIT 1", ProcessServerName);
 			if (paramsClass == null)
 				throw new Exception(string.Format("O processo {0} não possui jobs.", ProcessServerName));
+			XmlDocument document = new XmlDocument();
+			document.LoadXml(strXmlParams);
+			if (document.FirstChild is XmlDeclaration)
+				document.RemoveChild(document.FirstChild);
 			long idJob = Convert.ToInt64(db.Scalar("SELECT IFNULL(MAX(IDJOB), 0) + 1 FROM GJOBX"));
 			db.Execute("INSERT INTO GJOBX (IDJOB, IDEXECUCAO, CLASSEPROCESSO, CLASSEPARAMETROS, VALORPARAMETROS, STATUS) VALUES (@p0, 1, @p1, @p2, @p3, 'Concluído')",
-				idJob, ProcessServerName, paramsClass, Convert.ToBase64String(Encoding.UTF8.GetBytes(strXmlParams)));
+				idJob, ProcessServerName, paramsClass, Convert.ToBase64String(Encoding.UTF8.GetBytes(document.OuterXml)));
 			return idJob.ToString();
 		}
 	}
