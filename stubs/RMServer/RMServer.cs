@@ -375,6 +375,7 @@ namespace RMServer
 			using (StringReader reader = new StringReader(string.IsNullOrEmpty(parametersXML) ? GetParameters(codColigada, idFormula) : parametersXML))
 				parameters.ReadXml(reader);
 			XmlDocument document = new XmlDocument();
+			document.PreserveWhitespace = true;
 			document.LoadXml(dataSetXML);
 			int count = 0;
 			foreach (DataRow parameter in parameters.Tables[0].Rows)

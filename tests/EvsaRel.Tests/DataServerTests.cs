@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -26,7 +28,9 @@ namespace EvsaRel.Tests
 
 		private static void ReadView(FormClient form, string column, string value)
 		{
-			UI.Get<DataGridView>(form, "gridFilter").Rows.Add(column, "=", value);
+			DataGridView filter = UI.Get<DataGridView>(form, "gridFilter");
+			filter.EditMode = DataGridViewEditMode.EditProgrammatically; // the values are set here, not typed into an editor
+			filter.Rows.Add(column, "=", value);
 			UI.Click(form, "buttonReadView_Click");
 		}
 
@@ -158,6 +162,63 @@ namespace EvsaRel.Tests
 				Assert.Contains("Data Server: VenClienteData", page);
 				Assert.Contains("<td>PEDIDO_ITEMPEDIDO</td><td>PEDIDO</td><td>ITEMPEDIDO</td><td>CODCOLIGADA; IDPEDIDO</td>", page);
 				Assert.DoesNotContain("[FIELD.", page);
+			}
+		}
+
+		/// <summary>Answers the Fórmula Visual dialog: coligada 1, the formula, a parameter's value; gives the message and the XML that came back</summary>
+		private static string[] RunFormula(Action open, string idFormula, string parameter, string value)
+		{
+			string[] result = null;
+			List<string> messages = UI.Dialogs(open, dialog =>
+			{
+				if (result != null)
+					return;
+				result = new string[2];
+				FVControl control = dialog.Controls.OfType<FVControl>().Single();
+				UI.Get<TextBox>(control, "textBoxCodColigada").Text = "1";
+				UI.Get<TextBox>(control, "textBoxIdFormula").Text = idFormula;
+				UI.Click(control, "buttonLoadParameters_Click");
+				DataGridView grid = UI.Get<DataGridView>(control, "gridParameters");
+				if (grid.DataSource != null)
+				{
+					grid.Rows.Cast<DataGridViewRow>().Single(row => parameter.Equals(row.Cells["NOME"].Value)).Cells["VALOR"].Value = value;
+					UI.Click(control, "buttonExecute_Click");
+					result[0] = UI.Get<TextBox>(control, "textBoxMessage").Text;
+					result[1] = UI.Get<TextBox>(control, "textBoxResult").Text;
+				}
+				dialog.Close();
+			});
+			return messages.Count > 0 ? messages.ToArray() : result;
+		}
+
+		[Fact]
+		public void FormulaRunsOnTheViewAndOnARecord()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				ReadView(form, "IDPEDIDO", "1");
+				string[] result = RunFormula(() => UI.Click(form, "buttonExecFormula_Click"), "2", "OBSERVACAO", "Via teste");
+				Assert.Equal("Fórmula 2 (Cancelar pedido): 2 valor(es) alterado(s).", result[0]);
+				Assert.Contains("<STATUS>C</STATUS>", result[1]);
+				Assert.Contains("<OBSERVACAO>Via teste</OBSERVACAO>", result[1]);
+
+				UI.Call(form, "gridView_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+				Application.DoEvents();
+				RecordControl record = (RecordControl)UI.Get<TabControl>(form, "tabControlView").SelectedTab.Controls[0];
+				result = RunFormula(() => UI.Click(record, "buttonExecFormula_Click"), "1", "URGENTE", "1");
+				Assert.Equal("Fórmula 1 (Marcar como urgente): 1 valor(es) alterado(s).", result[0]);
+				Assert.Contains("diffgr:diffgram", result[1]);
+				Assert.Contains("<URGENTE>1</URGENTE>", result[1]);
+			}
+		}
+
+		[Fact]
+		public void UnknownFormulaShowsTheServersMessage()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				string[] messages = RunFormula(() => UI.Click(form, "buttonExecFormula_Click"), "99", null, null);
+				Assert.Equal("Fórmula Visual 99 não encontrada na coligada 1.", messages.Single());
 			}
 		}
 	}

@@ -82,32 +82,35 @@ namespace EvsaRel.Tests
 		public static List<string> Dialogs(Action action, Action<Form> onDialog = null)
 		{
 			List<string> messages = new List<string>();
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
+			// Two timers: a dialog's handler may itself open a message box, which the other timer closes
+			using (Timer messageTimer = new Timer(), dialogTimer = new Timer())
 			{
-				foreach (Form form in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-					if (form.Modal && form.Visible)
-					{
+				messageTimer.Tick += delegate
+				{
+					foreach (Form form in OpenDialogs())
 						if (form.GetType().Name == "MessageBoxForm")
 						{
 							messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
 							form.Close();
 						}
-						else if (onDialog != null)
+				};
+				dialogTimer.Tick += delegate
+				{
+					foreach (Form form in OpenDialogs())
+						if (form.GetType().Name != "MessageBoxForm" && onDialog != null)
 							onDialog(form);
-					}
-			};
-			timer.Start();
-			try
-			{
+				};
+				messageTimer.Interval = dialogTimer.Interval = 100;
+				messageTimer.Start();
+				dialogTimer.Start();
 				action();
 			}
-			finally
-			{
-				timer.Dispose();
-			}
 			return messages;
+		}
+
+		private static List<Form> OpenDialogs()
+		{
+			return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(System.Linq.Enumerable.Cast<Form>(Application.OpenForms), form => form.Modal && form.Visible));
 		}
 
 		/// <summary>The main window, shown, pointed at the stand-in server</summary>

@@ -451,7 +451,6 @@ namespace EvsaRel
 			this.columnFilterColumnName.HeaderText = "Campo";
 			this.columnFilterColumnName.MinimumWidth = 150;
 			this.columnFilterColumnName.Name = "columnFilterColumnName";
-			this.columnFilterColumnName.ReadOnly = true;
 			this.columnFilterColumnName.Width = 150;
 			// 
 			// columnFilterOp
@@ -469,14 +468,12 @@ namespace EvsaRel
 			"<",
 			"<="});
 			this.columnFilterOp.Name = "columnFilterOp";
-			this.columnFilterOp.ReadOnly = true;
 			// 
 			// columnFilterValue
 			// 
 			this.columnFilterValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
 			this.columnFilterValue.HeaderText = "Valor";
 			this.columnFilterValue.Name = "columnFilterValue";
-			this.columnFilterValue.ReadOnly = true;
 			this.columnFilterValue.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 			// 
 			// columnFilterRemove
@@ -484,7 +481,6 @@ namespace EvsaRel
 			this.columnFilterRemove.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
 			this.columnFilterRemove.HeaderText = "Remover";
 			this.columnFilterRemove.Name = "columnFilterRemove";
-			this.columnFilterRemove.ReadOnly = true;
 			this.columnFilterRemove.Text = "Remover";
 			this.columnFilterRemove.UseColumnTextForButtonValue = true;
 			this.columnFilterRemove.Width = 56;
