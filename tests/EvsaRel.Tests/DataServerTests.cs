@@ -221,5 +221,56 @@ namespace EvsaRel.Tests
 				Assert.Equal("Fórmula Visual 99 não encontrada na coligada 1.", messages.Single());
 			}
 		}
+
+		/// <summary>Answers the Fluig dialog: changes the options, generates into a new folder; gives the folder</summary>
+		private static string GenerateFluig(FormClient form, Action<FluigGenerateOptions> change)
+		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fluig-" + Guid.NewGuid());
+			bool done = false;
+			List<string> messages = UI.Dialogs(() => UI.Click(form, "buttonGenerateFluig_Click"), dialog =>
+			{
+				if (done)
+					return;
+				done = true;
+				change(UI.Get<FluigGenerateOptions>(dialog, "Options"));
+				UI.Get<TextBox>(dialog, "textBoxFolder").Text = folder;
+				UI.Click(dialog, "buttonGenerate_Click");
+				dialog.Close();
+			});
+			Assert.Equal(new[] { "Arquivos gerados em " + folder }, messages);
+			return folder;
+		}
+
+		[Fact]
+		public void FluigFormAndDataSetsFollowTheSchemaAndTheOptions()
+		{
+			using (FormClient form = LoadDataServer("VenPedidoData"))
+			{
+				string folder = GenerateFluig(form, options =>
+				{
+					options.Fields.Find(field => field.FieldName == "OBSERVACAO").Visible = false;
+					options.Fields.Find(field => field.FieldName == "IDPEDIDO").Updatable = false;
+				});
+				string page = File.ReadAllText(Path.Combine(folder, "VenPedidoData.html"));
+				Assert.Contains("<label for=\"DATAEMISSAO\">Data de Emiss&#227;o</label>", page);
+				Assert.Contains("name=\"IDPEDIDO\" id=\"IDPEDIDO\" readonly", page);
+				Assert.Contains("<input type=\"zoom\" class=\"form-control\" name=\"CODCLIENTE\"", page);
+				Assert.Contains("&#39;datasetId&#39;:&#39;ds_VenClienteData&#39;", page);
+				Assert.DoesNotContain("OBSERVACAO", page);
+
+				string dataSet = File.ReadAllText(Path.Combine(folder, "ds_VenPedidoData.js"));
+				Assert.Contains("addColumn(\"STATUS\");", dataSet);
+				Assert.Contains(server.Address + "/wsDataServer/IwsDataServer", dataSet);
+				Assert.Contains("<ws:DataServerName>VenPedidoData</ws:DataServerName>", dataSet);
+				Assert.Contains("\"mestre:valrelin\"", dataSet);
+				Assert.Contains("xmlEscape(\"CodUsuario=mestre;CodColigada=1;CodSistema=G\")", dataSet);
+				string lookup = File.ReadAllText(Path.Combine(folder, "ds_VenClienteData.js"));
+				Assert.Contains("var columns = [\"CODCLIENTE\", \"NOME\"];", lookup);
+
+				folder = GenerateFluig(form, options => options.GenerateLookupDataSet = false);
+				Assert.True(File.Exists(Path.Combine(folder, "ds_VenPedidoData.js")));
+				Assert.False(File.Exists(Path.Combine(folder, "ds_VenClienteData.js")));
+			}
+		}
 	}
 }
