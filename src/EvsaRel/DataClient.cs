@@ -85,7 +85,10 @@ namespace EvsaRel
 				Call(ws => ws.DeleteRecordByKey(DataServerName, JoinKey(key.ToArray()), Context));
 				return key.ToArray();
 			}
-			return SaveRecord(Utils.GetDataSetXML(dataSet, includeSchema, removeExtendedProperties, false));
+			string[] saved = SaveRecord(Utils.GetDataSetXML(dataSet, includeSchema, removeExtendedProperties, false));
+			if (saved != null)
+				dataSet.AcceptChanges();
+			return saved;
 		}
 
 		private static string JoinKey(object[] key)

@@ -133,7 +133,8 @@ namespace EvsaRel
 						if ((col.DataType == typeof(System.DateTime))) {
 							MaskedTextBox maskedTextBox = new MaskedTextBox();
 							maskedTextBox.Mask = "00/00/0000 99:99:99";
-							maskedTextBox.DataBindings.Add("Text", bindingSourceMaster, col.ColumnName, true, DataSourceUpdateMode.OnValidation, DBNull.Value, "dd/MM/yyyy HH:mm:ss");
+							Binding dateBinding = maskedTextBox.DataBindings.Add("Text", bindingSourceMaster, col.ColumnName, true, DataSourceUpdateMode.OnValidation, string.Empty, "dd/MM/yyyy HH:mm:ss");
+							dateBinding.Parse += delegate(object s, ConvertEventArgs ce) { if ((maskedTextBox.MaskedTextProvider.AssignedEditPositionCount == 0)) { ce.Value = DBNull.Value; } };
 							ctrl = maskedTextBox;
 						} else {
 							string controlType = (System.Convert.ToString(col.ExtendedProperties["$ControlType"]));

@@ -96,31 +96,35 @@ namespace EvsaRel.Tests
 				TabPage details = UI.Get<TabControl>(record, "tabControlDetail").TabPages[0];
 				Assert.Equal("Itens do Pedido", details.Text);
 
-				// Salvar a change typed into an editor
+				// Salvar the changes typed into the editors
+				panel.GetControlFromPosition(1, 2).Text = "05/12/2026 09:30:00";
 				panel.GetControlFromPosition(1, 6).Text = "Entregar na portaria";
 				UI.Click(record, "buttonSaveRecord_Click");
-				Assert.Equal("Entregar na portaria", ReadFromServer(1, 2).Tables["PEDIDO"].Rows[0]["OBSERVACAO"]);
-				Assert.Equal(1, ReadFromServer(1, 2).Tables["ITEMPEDIDO"].Rows.Count);
-
-				// Novo, typed and saved
-				UI.Click(record, "buttonNewRecord_Click");
-				panel.GetControlFromPosition(1, 0).Text = "1";
-				panel.GetControlFromPosition(1, 1).Text = "50";
-				panel.GetControlFromPosition(1, 2).Text = "05/12/2026 09:30:00";
-				panel.GetControlFromPosition(1, 5).Text = "C002";
-				UI.Click(record, "buttonSaveRecord_Click");
-				DataRow saved = ReadFromServer(1, 50).Tables["PEDIDO"].Rows[0];
-				Assert.Equal("C002", saved["CODCLIENTE"]);
-				Assert.Equal(new System.DateTime(2026, 12, 5, 9, 30, 0), saved["DATAEMISSAO"]);
-				Assert.Equal("A", saved["STATUS"]);
+				DataSet saved = ReadFromServer(1, 2);
+				Assert.Equal("Entregar na portaria", saved.Tables["PEDIDO"].Rows[0]["OBSERVACAO"]);
+				Assert.Equal(new System.DateTime(2026, 12, 5, 9, 30, 0), saved.Tables["PEDIDO"].Rows[0]["DATAEMISSAO"]);
+				Assert.Equal(1, saved.Tables["ITEMPEDIDO"].Rows.Count);
 
 				// Atualizar reads the saved record
 				UI.Click(record, "buttonRefreshRecord_Click");
-				Assert.Equal(50, UI.Get<DataSet>(record, "DataSet").Tables["PEDIDO"].Rows[0]["IDPEDIDO"]);
+				Assert.Equal("Entregar na portaria", UI.Get<DataSet>(record, "DataSet").Tables["PEDIDO"].Rows[0]["OBSERVACAO"]);
 
-				// Excluir
+				// Novo: the date editor is empty; typed and saved without a date
+				UI.Click(record, "buttonNewRecord_Click");
+				Assert.Equal(0, ((MaskedTextBox)panel.GetControlFromPosition(1, 2)).MaskedTextProvider.AssignedEditPositionCount);
+				panel.GetControlFromPosition(1, 0).Text = "1";
+				panel.GetControlFromPosition(1, 1).Text = "50";
+				panel.GetControlFromPosition(1, 5).Text = "C002";
+				UI.Click(record, "buttonSaveRecord_Click");
+				DataRow added = ReadFromServer(1, 50).Tables["PEDIDO"].Rows[0];
+				Assert.Equal("C002", added["CODCLIENTE"]);
+				Assert.Equal(DBNull.Value, added["DATAEMISSAO"]);
+				Assert.Equal("A", added["STATUS"]);
+
+				// Excluir straight after Salvar: the editor goes on to a new, empty record
 				UI.Click(record, "buttonDeleteRecord_Click");
 				Assert.Equal(0, ReadFromServer(1, 50).Tables["PEDIDO"].Rows.Count);
+				Assert.Equal("", panel.GetControlFromPosition(1, 1).Text);
 
 				UI.Click(form, "buttonCloseRecord_Click");
 				Assert.Null(UI.Get<TabControl>(form, "tabControlView").TabPages["1; 2"]);
