@@ -47,21 +47,29 @@ namespace EvsaRel
 
 		/// <summary>Lê um registro; sem chave, retorna as tabelas vazias</summary>
 		/// <param name="key">Valores da chave primária</param>
-		/// <param name="xml">XML retornado</param>
-		public DataSet ReadRecord(object[] key, out string xml)
+		/// <param name="errMsg">Mensagem de erro, se a leitura falhou</param>
+		/// <returns>O registro, ou null se a leitura falhou</returns>
+		public DataSet ReadRecord(object[] key, out string errMsg)
 		{
-			DataSet dataSet = Utils.LoadDataSet(ReadSchema());
-			xml = null;
-			if (Array.Exists(key, value => !string.IsNullOrEmpty(Convert.ToString(value))))
+			errMsg = null;
+			try
 			{
-				string result = Call(ws => ws.ReadRecord(DataServerName, JoinKey(key), Context));
-				xml = result;
-				if (!string.IsNullOrEmpty(result))
-					using (StringReader reader = new StringReader(result))
-						dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
-				dataSet.AcceptChanges();
+				DataSet dataSet = Utils.LoadDataSet(ReadSchema());
+				if (Array.Exists(key, value => !string.IsNullOrEmpty(Convert.ToString(value))))
+				{
+					string result = Call(ws => ws.ReadRecord(DataServerName, JoinKey(key), Context));
+					if (!string.IsNullOrEmpty(result))
+						using (StringReader reader = new StringReader(result))
+							dataSet.ReadXml(reader, XmlReadMode.IgnoreSchema);
+					dataSet.AcceptChanges();
+				}
+				return dataSet;
 			}
-			return dataSet;
+			catch (Exception ex)
+			{
+				errMsg = ex.Message;
+				return null;
+			}
 		}
 
 		/// <summary>Grava o registro do XML</summary>

@@ -159,8 +159,8 @@ namespace EvsaRel
 		{
 			StringBuilder fields = new StringBuilder();
 			foreach (FluigGenerateLookupField field in lookup.Fields)
-				fields.AppendFormat("{{'field':'{0}','label':'{1}'}},", field.LookupField, field.Caption);
-			fields.AppendFormat("{{'field':'{0}','label':'{1}','standard':true}}", lookup.LookupDisplayField, lookup.LookupDisplayFieldCaption);
+				fields.AppendFormat("{{'field':'{0}','label':'{1}'}},", field.LookupField, HttpUtility.JavaScriptStringEncode(field.Caption));
+			fields.AppendFormat("{{'field':'{0}','label':'{1}','standard':true}}", lookup.LookupDisplayField, HttpUtility.JavaScriptStringEncode(lookup.LookupDisplayFieldCaption));
 			return string.Format("{{'displayKey':'{0}','datasetId':'ds_{1}','maximumSelectionLength':'1','fields':[{2}]}}", lookup.LookupDisplayField, lookup.LookupDataServer, fields);
 		}
 
@@ -197,7 +197,9 @@ namespace EvsaRel
 			js.AppendLine("\tvar output = connection.getOutputStream();");
 			js.AppendLine("\toutput.write(new java.lang.String(envelope).getBytes(\"UTF-8\"));");
 			js.AppendLine("\toutput.close();");
-			js.AppendLine("\tvar builder = javax.xml.parsers.DocumentBuilderFactory.newInstance().newDocumentBuilder();");
+			js.AppendLine("\tvar factory = javax.xml.parsers.DocumentBuilderFactory.newInstance();");
+			js.AppendLine("\tfactory.setNamespaceAware(true);");
+			js.AppendLine("\tvar builder = factory.newDocumentBuilder();");
 			js.AppendLine("\tvar result = builder.parse(connection.getInputStream()).getElementsByTagNameNS(\"*\", \"ReadViewResult\").item(0).getTextContent();");
 			js.AppendLine("\tvar rows = builder.parse(new org.xml.sax.InputSource(new java.io.StringReader(result))).getDocumentElement().getChildNodes();");
 			js.AppendLine("\tfor (var i = 0; i < rows.getLength(); i++) {");

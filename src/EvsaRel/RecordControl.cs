@@ -50,7 +50,12 @@ namespace EvsaRel
 			bindingSourceMaster.SuspendBinding();
 			try {
 				string errMsg;
-				DataSet = this.DataClient.ReadRecord(pk, out errMsg);
+				DataSet dataSet = this.DataClient.ReadRecord(pk, out errMsg);
+				if ((dataSet == null)) {
+					MessageBox.Show(errMsg);
+					return false;
+				}
+				DataSet = dataSet;
 				PrimaryKey = pk;
 				bindingSourceMaster.DataSource = DataSet;
 				bindingSourceMaster.DataMember = DataSet.Tables[0].TableName;
@@ -102,9 +107,10 @@ namespace EvsaRel
 			foreach (DataColumn column in DataSet.Tables[0].PrimaryKey) {
 				pk.Add(null);
 			}
-			ReadRecord(pk.ToArray());
-			bindingSourceMaster.AddNew();
-			buttonDeleteRecord.Enabled = false;
+			if (ReadRecord(pk.ToArray())) {
+				bindingSourceMaster.AddNew();
+				buttonDeleteRecord.Enabled = false;
+			}
 		}
 		/// <summary>Evento de Load do controle</summary>
 		/// <param name="sender">Objeto emissor do evento</param>
@@ -194,6 +200,8 @@ namespace EvsaRel
 						tabControlDetail.TabPages.Add(page);
 					}
 				}
+			} else {
+				this.Enabled = false;
 			}
 		}
 		/// <summary>Evento ColumnAdded do Grid</summary>
@@ -240,8 +248,9 @@ namespace EvsaRel
 				this.ValidateChildren();
 				this.bindingSourceMaster.EndEdit();
 			}
-			SaveRecord();
-			buttonDeleteRecord.Enabled = true;
+			if (SaveRecord()) {
+				buttonDeleteRecord.Enabled = true;
+			}
 		}
 		/// <summary>Evento Click do botão Atualizar</summary>
 		/// <param name="sender">Objeto emissor do evento</param>
@@ -290,7 +299,7 @@ namespace EvsaRel
 			} else if ((DataSet != null)) {
 				recXML = GetDataSetXML(DataSet);
 			}
-			if ((checkBoxEncodeCDATA.Checked)) {
+			if ((checkBoxEncodeCDATA.Checked) && (this.tabControlRecord.SelectedTab == this.tabPageRecordXML)) {
 				recXML = System.Web.HttpUtility.HtmlDecode(recXML);
 			}
 			FVControl.Execute(client, context, recXML);

@@ -36,7 +36,8 @@ namespace EvsaRel
 		/// <summary>Chama uma operação do serviço</summary>
 		protected TResult Call<TResult>(Func<T, TResult> operation)
 		{
-			BasicHttpBinding binding = new BasicHttpBinding(BasicHttpSecurityMode.TransportCredentialOnly);
+			// Com https o usuário e a senha seguem cifrados (Transport); com http, sem cifra (TransportCredentialOnly)
+			BasicHttpBinding binding = new BasicHttpBinding(ServerAddress.StartsWith("https:", StringComparison.OrdinalIgnoreCase) ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.TransportCredentialOnly);
 			binding.Security.Transport.ClientCredentialType = HttpClientCredentialType.Basic;
 			binding.MaxReceivedMessageSize = int.MaxValue;
 			binding.ReaderQuotas = XmlDictionaryReaderQuotas.Max;

@@ -128,6 +128,11 @@ namespace EvsaRel.Tests
 
 				UI.Click(form, "buttonCloseRecord_Click");
 				Assert.Null(UI.Get<TabControl>(form, "tabControlView").TabPages["1; 2"]);
+
+				// The record cannot be read: the error is said and the empty editor is not used
+				UI.Get<TextBox>(form, "textBoxServerAddress").Text = "http://localhost:1";
+				Assert.Single(UI.Dialogs(() => UI.Call(form, "gridView_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
+				Assert.False(UI.Get<TabControl>(form, "tabControlView").SelectedTab.Controls[0].Enabled);
 			}
 		}
 
@@ -209,10 +214,14 @@ namespace EvsaRel.Tests
 				UI.Call(form, "gridView_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
 				Application.DoEvents();
 				RecordControl record = (RecordControl)UI.Get<TabControl>(form, "tabControlView").SelectedTab.Controls[0];
+				// From the Dados tab the record's XML goes as it is, whatever the CDATA option says
+				UI.Get<DataSet>(record, "DataSet").Tables[0].Rows[0]["OBSERVACAO"] = "Frete & seguro";
+				UI.Get<CheckBox>(record, "checkBoxEncodeCDATA").Checked = true;
 				result = RunFormula(() => UI.Click(record, "buttonExecFormula_Click"), "1", "URGENTE", "1");
 				Assert.Equal("Fórmula 1 (Marcar como urgente): 1 valor(es) alterado(s).", result[0]);
 				Assert.Contains("diffgr:diffgram", result[1]);
 				Assert.Contains("<URGENTE>1</URGENTE>", result[1]);
+				Assert.Contains("<OBSERVACAO>Frete &amp; seguro</OBSERVACAO>", result[1]);
 			}
 		}
 
@@ -264,6 +273,7 @@ namespace EvsaRel.Tests
 
 				string dataSet = File.ReadAllText(Path.Combine(folder, "ds_VenPedidoData.js"));
 				Assert.Contains("addColumn(\"STATUS\");", dataSet);
+				Assert.Contains("factory.setNamespaceAware(true);", dataSet); // the reply is found by its local name
 				Assert.Contains(server.Address + "/wsDataServer/IwsDataServer", dataSet);
 				Assert.Contains("<ws:DataServerName>VenPedidoData</ws:DataServerName>", dataSet);
 				Assert.Contains("\"mestre:valrelin\"", dataSet);

@@ -98,6 +98,11 @@ namespace EvsaRel.Tests
 
 				UI.Get<TextBox>(form, "textBoxCodSentencaSQL").Text = "VEN.999";
 				Assert.Equal(new[] { "Consulta SQL não encontrada!" }, UI.Dialogs(() => UI.Click(form, "buttonLoadConsSQL_Click")));
+
+				// The server cannot be reached: its error is said, the query stays to be loaded
+				UI.Get<TextBox>(form, "textBoxServerAddress").Text = "http://localhost:1";
+				Assert.Single(UI.Dialogs(() => UI.Click(form, "buttonLoadConsSQL_Click")));
+				Assert.True(UI.Get<TextBox>(form, "textBoxCodSentencaSQL").Enabled);
 			}
 		}
 

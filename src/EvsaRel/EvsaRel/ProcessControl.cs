@@ -72,7 +72,7 @@ namespace EvsaRel
                 Assembly assembly = Utils.LoadAssembly(assemblyName);
                 Type type = assembly.GetType(className);
                 // Se não há parâmetros retorna uma instancia em branco
-                if (valueParams == null)
+                if (valueParams == null && type != null)
                     return Activator.CreateInstance(type);
 
                 // Faz a deserialização do objeto
@@ -187,7 +187,7 @@ namespace EvsaRel
                                         PropertyInfo propInfo = obj.GetType().GetProperty("Visible", BindingFlags.Public | BindingFlags.Instance);
                                         if (propInfo != null && (bool)propInfo.GetValue(obj, null) == false)
                                         {
-                                            Regex regexProp = new Regex(String.Format("([ ]*<{0}.*?>.*?</{0}>[\\r\\n]*|[ ]*<{0}.*?/>[\\r\\n]*)", member.Name), RegexOptions.Singleline);
+                                            Regex regexProp = new Regex(String.Format("([ ]*<{0}\\b.*?>.*?</{0}>[\\r\\n]*|[ ]*<{0}\\b.*?/>[\\r\\n]*)", member.Name), RegexOptions.Singleline);
                                             Match match = regexProp.Match(sb.ToString());
                                             if (match.Success)
                                                 sb.Remove(match.Index, match.Length);
@@ -199,7 +199,10 @@ namespace EvsaRel
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Erro gerando o XML: " + ex.Message);
+                }
                 if (checkBoxEncodeCDATA.Checked)
                     textBoxXML.Text = HttpUtility.HtmlEncode(sb.ToString());
                 else

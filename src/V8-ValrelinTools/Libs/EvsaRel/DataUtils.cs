@@ -26,7 +26,7 @@ namespace EvsaRel
                     DataSet dataSet = (DataSet)dataSource;
                     if (dataMember.Contains("."))
                     {
-                        dataMember = dataMember.Substring(dataMember.IndexOf(".") + 1);
+                        dataMember = dataMember.Substring(dataMember.LastIndexOf(".") + 1);
                         dataTable = dataSet.Relations[dataMember].ChildTable;
                     }
                     else

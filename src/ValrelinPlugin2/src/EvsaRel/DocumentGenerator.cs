@@ -224,7 +224,7 @@ namespace EvsaRel
 
         private static string ReplaceStr(string template, string oldValue, string newValue)
         {
-            while (template.Contains(oldValue))
+            if (template.Contains(oldValue))
                 template = template.Replace(oldValue, newValue);
             return template;
         }

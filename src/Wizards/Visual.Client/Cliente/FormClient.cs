@@ -496,7 +496,7 @@ namespace EvsaRel
 		private void tabControlView_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			buttonCloseRecord.Visible = tabControlView.SelectedTab != null && tabControlView.SelectedTab.Tag != null;
-			if (tabControlView.SelectedTab == tabPageHelp)
+			if (tabControlView.SelectedTab == tabPageHelp && SchemaDataSet != null)
 			{
 				DataClient client = CreateDataClient(comboBoxDataServer.Text);
 				LoadDocumentation(client);
@@ -760,8 +760,13 @@ namespace EvsaRel
 			else
 			{
 				DataClient client = CreateDataClient("GlbConsSqlData");
-				string xmlData;
-				DataSet ds = client.ReadRecord(new object[] { textBoxCodColigadaSQL.Text, textBoxCodSistemaSQL.Text, textBoxCodSentencaSQL.Text }, out xmlData);
+				string errMsg;
+				DataSet ds = client.ReadRecord(new object[] { textBoxCodColigadaSQL.Text, textBoxCodSistemaSQL.Text, textBoxCodSentencaSQL.Text }, out errMsg);
+				if (ds == null)
+				{
+					MessageBox.Show(errMsg);
+					return;
+				}
 				gridParamsSQL.Rows.Clear();
 				buttonRefreshConsSQL.Enabled = ds.Tables[0].Rows.Count > 0;
 				if (ds.Tables[0].Rows.Count == 0)
