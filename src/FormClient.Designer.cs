@@ -1166,7 +1166,7 @@ namespace EvsaRel
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "VALRELIN Web Service Client";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.Load += new System.EventHandler(this.FormWSTest_Load);
+			this.Load += new System.EventHandler(this.FormClient_Load);
 			this.panelSettings.ResumeLayout(false);
 			this.panelSettings.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.gridContext)).EndInit();

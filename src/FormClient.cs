@@ -242,7 +242,7 @@ namespace EvsaRel
 			return new DataClient(textBoxServerAddress.Text, dataServerName, GetContextString(), textBoxUserName.Text, textBoxPassword.Text);
 		}
 
-		private void FormWSTest_Load(object sender, EventArgs e)
+		private void FormClient_Load(object sender, EventArgs e)
 		{
 			LoadContextGrid();
 			LoadServerList();
