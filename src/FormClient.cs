@@ -510,7 +510,7 @@ namespace EvsaRel
 				comboBoxDataServer.Text = serverName;
 		}
 
-		private string FindServer(string actionFilter, string properyName)
+		private string FindServer(string actionFilter, string propertyName)
 		{
 			try
 			{
@@ -549,20 +549,20 @@ namespace EvsaRel
 						System.Reflection.MethodInfo createActionMethod = brokerType.GetMethod("CreateAction");
 						if (createActionMethod != null)
 						{
-							object nullAction = createActionMethod.Invoke(null, new object[] { "RMSActionExecutionAction" });
-							if (nullAction != null)
+							object lookupAction = createActionMethod.Invoke(null, new object[] { "RMSActionExecutionAction" });
+							if (lookupAction != null)
 							{
-								System.Reflection.MethodInfo executeLookupMethod = nullAction.GetType().GetMethod("ExecuteLookup", new Type[] { typeof(string), typeof(bool) });
+								System.Reflection.MethodInfo executeLookupMethod = lookupAction.GetType().GetMethod("ExecuteLookup", new Type[] { typeof(string), typeof(bool) });
 								if (executeLookupMethod != null)
 								{
-									string actionName = Convert.ToString(executeLookupMethod.Invoke(nullAction, new object[] { actionFilter, false }));
+									string actionName = Convert.ToString(executeLookupMethod.Invoke(lookupAction, new object[] { actionFilter, false }));
 									if (!string.IsNullOrEmpty(actionName))
 									{
 										System.Reflection.MethodInfo getObjectTypeMethod = brokerType.GetMethod("GetObjectType", new Type[] { typeof(string) });
 										Type actionType = (Type)getObjectTypeMethod.Invoke(null, new object[] { actionName });
 										if (actionType != null)
 										{
-											System.Reflection.PropertyInfo dataServerProperty = actionType.GetProperty(properyName);
+											System.Reflection.PropertyInfo dataServerProperty = actionType.GetProperty(propertyName);
 											if (dataServerProperty != null)
 											{
 												object action = Activator.CreateInstance(actionType);
