@@ -24,7 +24,7 @@ namespace EvsaRel
         private TabPage tabPageXML;
         private TableLayoutPanel tableLayoutPanel1;
         private Label label1;
-        private TextBox textBoxProcesName;
+        private TextBox textBoxProcessName;
         private Label label2;
         private TextBox textBoxParamClassName;
         private TextBox textBoxXML;
@@ -46,7 +46,7 @@ namespace EvsaRel
 
         private void ProcessControl_Load(object sender, EventArgs e)
         {
-            textBoxProcesName.Text  = Convert.ToString(Row["CLASSEPROCESSO"]);
+            textBoxProcessName.Text  = Convert.ToString(Row["CLASSEPROCESSO"]);
             textBoxParamClassName.Text = Convert.ToString(Row["CLASSEPARAMETROS"]);
             object ob = LoadParamsProc(Row);
             if (ob != null)
@@ -243,7 +243,7 @@ namespace EvsaRel
             this.buttonExecute = new ToolStripButton();
             this.tableLayoutPanel1 = new TableLayoutPanel();
             this.label1 = new Label();
-            this.textBoxProcesName = new TextBox();
+            this.textBoxProcessName = new TextBox();
             this.label2 = new Label();
             this.textBoxParamClassName = new TextBox();
             this.checkRemoveInvisibleParams = new CheckBox();
@@ -336,7 +336,7 @@ namespace EvsaRel
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle());
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             this.tableLayoutPanel1.Controls.Add(this.label1, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.textBoxProcesName, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.textBoxProcessName, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.label2, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.textBoxParamClassName, 1, 1);
             this.tableLayoutPanel1.Controls.Add(this.checkRemoveInvisibleParams, 1, 2);
@@ -363,14 +363,14 @@ namespace EvsaRel
             this.label1.Text = "Processo:";
             this.label1.TextAlign = ContentAlignment.MiddleRight;
             // 
-            // textBoxProcesName
+            // textBoxProcessName
             // 
-            this.textBoxProcesName.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.textBoxProcesName.Location = new Point(72, 3);
-            this.textBoxProcesName.Name = "textBoxProcesName";
-            this.textBoxProcesName.ReadOnly = true;
-            this.textBoxProcesName.Size = new Size(420, 20);
-            this.textBoxProcesName.TabIndex = 1;
+            this.textBoxProcessName.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.textBoxProcessName.Location = new Point(72, 3);
+            this.textBoxProcessName.Name = "textBoxProcessName";
+            this.textBoxProcessName.ReadOnly = true;
+            this.textBoxProcessName.Size = new Size(420, 20);
+            this.textBoxProcessName.TabIndex = 1;
             // 
             // label2
             // 
