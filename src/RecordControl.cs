@@ -210,9 +210,9 @@ namespace EvsaRel
 		private void OnGridColumnAdded(object sender, DataGridViewColumnEventArgs e)
 		{
 			DataGridView dataGridView = ((DataGridView)(sender));
-			DataTable grid = DataUtils.GetDataTable(dataGridView.DataSource, dataGridView.DataMember);
-			if ((grid != null)) {
-				DataColumn col = grid.Columns[e.Column.DataPropertyName];
+			DataTable table = DataUtils.GetDataTable(dataGridView.DataSource, dataGridView.DataMember);
+			if ((table != null)) {
+				DataColumn col = table.Columns[e.Column.DataPropertyName];
 				if (((col != null)
 							&& (!string.IsNullOrEmpty(col.Caption)))) {
 					e.Column.HeaderText = col.Caption;
