@@ -70,7 +70,7 @@ namespace EvsaRel
                         else
                         {
                             int detailBeginIndex, detailEndIndex;
-                            string fieldDetailTemplate = GetTemplateSection(docField, "FIELDDETAIL", out detailBeginIndex, out detailEndIndex);
+                            GetTemplateSection(docField, "FIELDDETAIL", out detailBeginIndex, out detailEndIndex);
                             docField = docField.Remove(detailBeginIndex, detailEndIndex - detailBeginIndex);
                         }
                         docFields.Append(docField);
@@ -80,10 +80,9 @@ namespace EvsaRel
                 }
 
                 int relationBeginIndex, relationEndIndex;
-                string relationGroupTemplate;
                 if (dataSet.Relations.Count == 0)
                 {
-                    relationGroupTemplate = GetTemplateSection(template, "RELATIONGROUP", out relationBeginIndex, out relationEndIndex);
+                    GetTemplateSection(template, "RELATIONGROUP", out relationBeginIndex, out relationEndIndex);
                     template = template.Remove(relationBeginIndex, relationEndIndex - relationBeginIndex);
                     doc.Append(template.Substring(endIndex));
                 }
