@@ -95,7 +95,7 @@ namespace EvsaRel
             MessageBox.Show(response);
         }
 
-        private System.Runtime.Serialization.DataContractSerializer Serializer
+        private DataContractSerializer Serializer
         {
             get
             {
