@@ -40,9 +40,8 @@ namespace EvsaRel
 		/// <param name="xml">XML retornado</param>
 		public DataSet ReadView(string filter, out string xml)
 		{
-			string result = Call(ws => ws.ReadView(DataServerName, filter, Context));
-			xml = result;
-			return Utils.LoadDataSet(result);
+			xml = Call(ws => ws.ReadView(DataServerName, filter, Context));
+			return Utils.LoadDataSet(xml);
 		}
 
 		/// <summary>Lê um registro; sem chave, retorna as tabelas vazias</summary>
